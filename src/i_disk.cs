@@ -20,11 +20,11 @@ public class i_disk {
 				if (API_VERSION < 18) {
 					// The Long getters need API 18. Before that, the int results are widened
 					// before multiplying so the product cannot overflow.
-					long free = (long)stat.Call<int>("getAvailableBlocks")
+					long available = (long)stat.Call<int>("getAvailableBlocks")
 					* (long)stat.Call<int>("getBlockSize");
 					// For example, 1,000,000 blocks of 4096 bytes gives 3906 MB.
-					free = free / BASE / BASE;
-					return (int)free;
+					available = available / BASE / BASE;
+					return (int)available;
 				} else {
 					long availableBlocks = stat.Call<long>("getAvailableBlocksLong");
 					long blockSizeLong = stat.Call<long>("getBlockSizeLong");
@@ -43,10 +43,10 @@ public class i_disk {
 				}
 			} else if (mode == 2) {
 				if (API_VERSION < 18) {
-					long free = (long)stat.Call<int>("getBlockCount")
+					long total = (long)stat.Call<int>("getBlockCount")
 					* (long)stat.Call<int>("getBlockSize");
-					free = free / BASE / BASE;
-					return (int)free;
+					total = total / BASE / BASE;
+					return (int)total;
 				} else {
 					long blockCountLong = stat.Call<long>("getBlockCountLong");
 					long blockSizeLong = stat.Call<long>("getBlockSizeLong");
